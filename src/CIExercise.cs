@@ -34,7 +34,12 @@ namespace CIExercise
                 Console.WriteLine("Processing Values...");
                 for (int i = 1; i <= list.Count; i++)
                 {
-                    int value = int.Parse(list[(i - 1)] as string);
+                    int value;
+                    if (!int.TryParse(list[(i - 1)] as string, out value))
+                    {
+                        Console.WriteLine("Value " + i + " skipped, not a valid number: " + list[(i - 1)]);
+                        continue;
+                    }
                     double result = (double)value * 3.14159;
 
                     Console.WriteLine("Value " + i + ": " + result);

@@ -8,13 +8,15 @@ check() {
     if [ "$2" = "$3" ]; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL $1: got [$2], wanted [$3]"; fi
 }
 cd "$t"
-printf '2\n-1\n' > data.txt
+printf '2\n\nx\n-1\n' > data.txt
 out=$(dotnet bin/CIExercise.dll); check "exit code" $? 0
 check "output" "$out" "Reading Input File...
 ...File Read Complete.
 Processing Values...
 Value 1: 6.28318
-Value 2: -3.14159
+Value 2 skipped, not a valid number: 
+Value 3 skipped, not a valid number: x
+Value 4: -3.14159
 Processing Complete
 Batch Job Complete!"
 rm data.txt
