@@ -14,11 +14,11 @@ namespace CIExercise
             try
             {
                 StreamReader reader = new StreamReader("data.txt");
-                string test = reader.ReadLine();
-                while (test != null)
+                string line = reader.ReadLine();
+                while (line != null)
                 {
-                    list.Add(test);
-                    test = reader.ReadLine();
+                    list.Add(line);
+                    line = reader.ReadLine();
                 }
                 reader.Close();
                 Console.WriteLine("...File Read Complete.");
