@@ -35,12 +35,12 @@ namespace CIExercise
                 for (int i = 1; i <= list.Count; i++)
                 {
                     int value;
-                    if (!int.TryParse(list[(i - 1)] as string, out value))
+                    if (!int.TryParse(list[i - 1] as string, out value))
                     {
-                        Console.WriteLine("Value " + i + " skipped, not a valid number: " + list[(i - 1)]);
+                        Console.WriteLine("Value " + i + " skipped, not a valid number: " + list[i - 1]);
                         continue;
                     }
-                    double result = (double)value * 3.14159;
+                    double result = value * 3.14159;
 
                     Console.WriteLine("Value " + i + ": " + result);
                 }
